@@ -1,0 +1,33 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Web;
+
+namespace eventTech.Models
+{
+    public class EventRepositry
+    {
+        /// <summary>
+        /// Returns true only when at least one ManageEvent has EventId equal to un; a null un
+        /// matches nothing.
+        /// </summary>
+        public bool isAssigned(string un)
+        {
+            bool check = true;
+            eventTechDBEntities context = new eventTechDBEntities();
+            List<ManageEvent> result = new List<ManageEvent>();
+            // Every matching row is loaded just to count it, so cost grows with the number of
+            // matches.
+            result = context.ManageEvents.Where(x => x.EventId.Equals(un)).ToList();
+            if (result.Count > 0)
+            {
+                check = true;
+            }
+            else
+            {
+                check = false;
+            }
+            return check;
+        }
+    }
+}
