@@ -1,0 +1,7 @@
+namespace eventTech.Models
+{
+    public class Company
+    {
+        public string CompanyId { get; set; }
+    }
+}

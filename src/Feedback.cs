@@ -1,0 +1,7 @@
+namespace eventTech.Models
+{
+    public class Feedback
+    {
+        public string FeedbackId { get; set; }
+    }
+}

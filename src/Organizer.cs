@@ -1,0 +1,7 @@
+namespace eventTech.Models
+{
+    public class Organizer
+    {
+        public string OrganizerId { get; set; }
+    }
+}
