@@ -11,7 +11,7 @@ namespace eventTech.Models
         protected override ValidationResult IsValid(object value,
              ValidationContext validationContext)
         {
-            eventTechDBEntities _eventContext = new eventTechDBEntities();
+            using eventTechDBEntities _eventContext = new eventTechDBEntities();
             if (_eventContext.Payments.Any(p => p.PaymentId == (string)value))
             {
                 return new ValidationResult("PaymentId Already Exists!");

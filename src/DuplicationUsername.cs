@@ -13,8 +13,7 @@ namespace eventTech.Models
         protected override ValidationResult IsValid(object value,
              ValidationContext validationContext)
         {
-            eventTechDBEntities _eventContext;
-            _eventContext = new eventTechDBEntities();
+            using eventTechDBEntities _eventContext = new eventTechDBEntities();
             // Only the first match is needed, so two clients sharing one email still yield a
             // single failure.
             Client objUserDetails = _eventContext.Clients.Where(u => u.Email == (string)value)

@@ -14,7 +14,7 @@ namespace eventTech.Models
         public bool isAssigned(string un)
         {
             bool check = true;
-            eventTechDBEntities context = new eventTechDBEntities();
+            using eventTechDBEntities context = new eventTechDBEntities();
             List<ManageEvent> result = new List<ManageEvent>();
             // Every matching row is loaded just to count it, so cost grows with the number of
             // matches.
