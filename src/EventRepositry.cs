@@ -8,17 +8,16 @@ namespace eventTech.Models
     public class EventRepositry
     {
         /// <summary>
-        /// Returns true only when at least one ManageEvent has EventId equal to un; a null un
-        /// matches nothing.
+        /// Returns true only when at least one ManageEvent has EventId equal to eventId; a null
+        /// eventId matches nothing.
         /// </summary>
-        public bool isAssigned(string un)
+        public bool isAssigned(string eventId)
         {
             bool check = true;
             using eventTechDBEntities context = new eventTechDBEntities();
-            List<ManageEvent> result = new List<ManageEvent>();
             // Every matching row is loaded just to count it, so cost grows with the number of
             // matches.
-            result = context.ManageEvents.Where(x => x.EventId.Equals(un)).ToList();
+            List<ManageEvent> result = context.ManageEvents.Where(x => x.EventId.Equals(eventId)).ToList();
             if (result.Count > 0)
             {
                 check = true;
