@@ -11,8 +11,8 @@ namespace eventTech.Models
         protected override ValidationResult IsValid(object value,
              ValidationContext validationContext)
         {
-            using eventTechDBEntities _eventContext = new eventTechDBEntities();
-            if (_eventContext.Payments.Any(p => p.PaymentId == (string)value))
+            using eventTechDBEntities context = new eventTechDBEntities();
+            if (context.Payments.Any(p => p.PaymentId == (string)value))
             {
                 return new ValidationResult("PaymentId Already Exists!");
             }

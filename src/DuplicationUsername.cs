@@ -13,10 +13,10 @@ namespace eventTech.Models
         protected override ValidationResult IsValid(object value,
              ValidationContext validationContext)
         {
-            using eventTechDBEntities _eventContext = new eventTechDBEntities();
+            using eventTechDBEntities context = new eventTechDBEntities();
             // Only the first match is needed, so two clients sharing one email still yield a
             // single failure.
-            Client objUserDetails = _eventContext.Clients.Where(u => u.Email == (string)value)
+            Client objUserDetails = context.Clients.Where(u => u.Email == (string)value)
 .FirstOrDefault();
 
             if (objUserDetails == null)
