@@ -15,7 +15,7 @@ namespace eventTech.Models
         /// </summary>
         [Required]
         [Key]
-        [DatabaseGenerated(System.ComponentModel.DataAnnotations.Schema.DatabaseGeneratedOption.None)]
+        [DatabaseGenerated(DatabaseGeneratedOption.None)]
         [DuplicationEventId]
         public string EventId { get; set; }
         [Required(ErrorMessage="Enter event name")]
